@@ -116,9 +116,9 @@ namespace BrimageViewer
             int len = files.Length;
             for (int i = 0; i < len; i++)
             {
-                // Paths are lowercased, so node Names and the suffix test below are lowercase.
-                string file = files[i].ToLower();
-                if (CheckIfPicture(file))
+                // Node Names keep the path as found; only the suffix test gets it lowercased.
+                string file = files[i];
+                if (CheckIfPicture(file.ToLower()))
                 {
                     counter++;
                     TreeNode fileNode = NodeFromPath(file);
@@ -132,7 +132,7 @@ namespace BrimageViewer
                 len = files.Length;
                 for (int i = 0; i < len; i++)
                 {
-                    string directory = files[i].ToLower();
+                    string directory = files[i];
                     counter += AddPicturesInDir(directory, true, Deapth - 1, currentNode);
                 }
             }
@@ -155,7 +155,7 @@ namespace BrimageViewer
         {
             TreeNode result = new TreeNode();
             result.Name = path;
-            result.Text = path.Substring(path.LastIndexOf('\\') + 1);
+            result.Text = path.Substring(path.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             return result;
         }
 

@@ -20,6 +20,7 @@ namespace BrimageViewer.Tests
             Assert.Equal(3, Tree.Nodes[0].Nodes.Count);
             Assert.Equal(a, Current.Name);
             Assert.Matches(@"^\S+B 300x200 @ 32b$", Text("lblSizeInfo"));
+            Assert.Equal("a.png", Text("lblFileName"));
             Assert.Matches(@"^\d/3 Elements$", Text("lblElementCount"));
         }
 
