@@ -322,10 +322,18 @@ namespace BrimageViewer
                     PropertyItem propItem = RawLoadedImage.GetPropertyItem(0x5100);
                     for (int i = 0; i < FrameCount; i++)
                     {
-                        // The frame delay property stores one 4-byte integer per frame in
-                        // hundredths of a second. It is multiplied by 10 to give milliseconds, so
-                        // a stored 5 becomes 50ms.
-                        FrameTimeList[i] = 10 * BitConverter.ToInt32(propItem.Value, i * 4);
+                        // The frame delay property stores 4-byte integers in hundredths of a
+                        // second: one per frame on Windows, or only the active frame's under
+                        // libgdiplus, read after selecting that frame. It is multiplied by 10 to
+                        // give milliseconds, so a stored 5 becomes 50ms.
+                        int offset = i * 4;
+                        if (propItem.Value.Length < FrameCount * 4)
+                        {
+                            RawLoadedImage.SelectActiveFrame(Dimension, i);
+                            propItem = RawLoadedImage.GetPropertyItem(0x5100);
+                            offset = 0;
+                        }
+                        FrameTimeList[i] = 10 * BitConverter.ToInt32(propItem.Value, offset);
                         // A zero delay would make the clock thread advance every pass, so it is
                         // replaced by 100ms.
                         if (FrameTimeList[i] == 0) FrameTimeList[i] = 100;
