@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -32,18 +33,6 @@ namespace BrimageViewer.Tests
             return path;
         }
 
-        /// <summary>Paints picMain as the window does and returns the colour drawn.</summary>
-        Color Drawn()
-        {
-            PictureBox picMain = Get<PictureBox>("picMain");
-            using (Bitmap bmp = new Bitmap(picMain.Width, picMain.Height))
-            {
-                using (Graphics g = Graphics.FromImage(bmp))
-                    Call("picMain_Paint", picMain, new PaintEventArgs(g, picMain.DisplayRectangle));
-                return bmp.GetPixel(picMain.Width / 2, picMain.Height / 2);
-            }
-        }
-
         void Speed(int value)
         {
             Get<TrackBar>("trackGifSpeed").Value = value;
@@ -58,10 +47,26 @@ namespace BrimageViewer.Tests
             Assert.EndsWith(" frames: 3", Text("lblSizeInfo"));
             Assert.Equal(new[] { 100, 500, 100 }, Get<int[]>("FrameTimeList"));
 
-            // Frame 0 shows for 100ms, frame 1 from then until 600ms.
-            Thread.Sleep(350);
-            Assert.Equal(1, Get<int>("CurrentFrame"));
-            Assert.Equal(Color.Lime.ToArgb(), Drawn().ToArgb());
+            // Times each frame from the moment it comes up: 2 (its zero delay made 100ms), 0, then 1.
+            WaitForFrame(2);
+            Stopwatch shown = Stopwatch.StartNew();
+            foreach (int[] next in new[] { new[] { 0, 100 }, new[] { 1, 100 }, new[] { 2, 500 } })
+            {
+                WaitForFrame(next[0]);
+                Assert.InRange(shown.ElapsedMilliseconds, next[1] - 20, next[1] + 300);
+                shown.Restart();
+            }
+
+            Click("btnGifPlayPause_Click");
+            Assert.Equal(Color.Blue.ToArgb(), Drawn().ToArgb());
+        }
+
+        void WaitForFrame(int frame)
+        {
+            Stopwatch waited = Stopwatch.StartNew();
+            while (Get<int>("CurrentFrame") != frame && waited.ElapsedMilliseconds < 3000)
+                Thread.Sleep(5);
+            Assert.Equal(frame, Get<int>("CurrentFrame"));
         }
 
         [Fact]

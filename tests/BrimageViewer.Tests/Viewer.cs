@@ -54,6 +54,18 @@ namespace BrimageViewer.Tests
             return path;
         }
 
+        /// <summary>Paints picMain as the window does and returns the colour drawn.</summary>
+        protected Color Drawn()
+        {
+            PictureBox picMain = Get<PictureBox>("picMain");
+            using (Bitmap bmp = new Bitmap(picMain.Width, picMain.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                    Call("picMain_Paint", picMain, new PaintEventArgs(g, picMain.DisplayRectangle));
+                return bmp.GetPixel(picMain.Width / 2, picMain.Height / 2);
+            }
+        }
+
         protected T Get<T>(string name)
         {
             FieldInfo field = typeof(MainForm).GetField(name, Private);
