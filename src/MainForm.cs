@@ -1171,34 +1171,45 @@ namespace BrimageViewer
             ChangeToNormalScreen();
         }
 
+        /// <summary>
+        /// Turns a copy of the shown picture, because libgdiplus fails to turn an image that has
+        /// been drawn, and puts the copy where the picture was: RawLoadedImage and the node that
+        /// caches it.
+        /// </summary>
+        private void RotateFlipPicture(RotateFlipType type)
+        {
+            Image turned = (Image)RawLoadedImage.Clone();
+            turned.RotateFlip(type);
+            foreach (TreeNode node in FileRemovealList)
+                if (node.Tag == RawLoadedImage)
+                    node.Tag = turned;
+            RawLoadedImage = turned;
+            AdjustPictureSize();
+        }
+
         private void jPEGRotateCCWToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RawLoadedImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
-            AdjustPictureSize();
+            RotateFlipPicture(RotateFlipType.Rotate270FlipNone);
         }
 
         private void jPEGRotateCWToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RawLoadedImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
-            AdjustPictureSize();
+            RotateFlipPicture(RotateFlipType.Rotate90FlipNone);
         }
 
         private void jPEGRotate180ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RawLoadedImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
-            AdjustPictureSize();
+            RotateFlipPicture(RotateFlipType.Rotate180FlipNone);
         }
 
         private void flipVerticallyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RawLoadedImage.RotateFlip(RotateFlipType.Rotate180FlipX);
-            AdjustPictureSize();
+            RotateFlipPicture(RotateFlipType.Rotate180FlipX);
         }
 
         private void flipHorizontallyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RawLoadedImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
-            AdjustPictureSize();
+            RotateFlipPicture(RotateFlipType.RotateNoneFlipX);
         }
 
         private void btnPrev_Click(object sender, EventArgs e)
