@@ -934,7 +934,12 @@ namespace BrimageViewer
         {
             if (RawLoadedImage != null)
             {
-                if (!Animated)
+                // libgdiplus draws a 24-bit picture black on a double-buffered control such as
+                // picMain, so such a picture is drawn through a 32-bit copy.
+                if (!Animated && RawLoadedImage.PixelFormat == PixelFormat.Format24bppRgb)
+                    using (Bitmap copy = new Bitmap(RawLoadedImage))
+                        e.Graphics.DrawImage(copy, picMain.DisplayRectangle);
+                else if (!Animated)
                     e.Graphics.DrawImage(RawLoadedImage, picMain.DisplayRectangle);
                 else
                 {
