@@ -90,8 +90,10 @@ namespace BrimageViewer
         private SaveFileDialog saveFileDialog;
         private PageSetupDialog pageSetupDialog;
         private ToolStripMenuItem printPreviewToolStripMenuItem;
+        private ToolStripMenuItem printSetupToolStripMenuItem;
         private ToolStripMenuItem autoScalePrintingToolStripMenuItem;
         private ToolStripMenuItem backToStartToolStripMenuItem;
+        private ToolStripMenuItem jumpToStartToolStripMenuItem;
         private ToolStripMenuItem upOneLevelToolStripMenuItem;
         private Label label1;
         private ToolStripMenuItem fileListToolStripMenuItem;
@@ -135,6 +137,7 @@ namespace BrimageViewer
             this.autoScalePrintingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printPreviewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printSetupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.removeSelectedElementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.removeAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -155,6 +158,7 @@ namespace BrimageViewer
             this.fileListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripSeparator();
             this.backToStartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.jumpToStartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.upOneLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.previousToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -247,6 +251,7 @@ namespace BrimageViewer
             this.autoScalePrintingToolStripMenuItem,
             this.printPreviewToolStripMenuItem,
             this.printToolStripMenuItem,
+            this.printSetupToolStripMenuItem,
             this.toolStripMenuItem2,
             this.removeSelectedElementToolStripMenuItem,
             this.removeAllToolStripMenuItem,
@@ -309,6 +314,13 @@ namespace BrimageViewer
             this.printToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
             this.printToolStripMenuItem.Text = "&Print...";
             this.printToolStripMenuItem.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
+            // 
+            // printSetupToolStripMenuItem
+            // 
+            this.printSetupToolStripMenuItem.Name = "printSetupToolStripMenuItem";
+            this.printSetupToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+            this.printSetupToolStripMenuItem.Text = "Print Set&up...";
+            this.printSetupToolStripMenuItem.Click += new System.EventHandler(this.printSetupToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -417,6 +429,7 @@ namespace BrimageViewer
             this.fileListToolStripMenuItem,
             this.toolStripMenuItem7,
             this.backToStartToolStripMenuItem,
+            this.jumpToStartToolStripMenuItem,
             this.upOneLevelToolStripMenuItem,
             this.previousToolStripMenuItem,
             this.nextToolStripMenuItem,
@@ -468,6 +481,13 @@ namespace BrimageViewer
             this.backToStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.backToStartToolStripMenuItem.Text = "Back to Start";
             this.backToStartToolStripMenuItem.Click += new System.EventHandler(this.backToStartToolStripMenuItem_Click);
+            // 
+            // jumpToStartToolStripMenuItem
+            // 
+            this.jumpToStartToolStripMenuItem.Name = "jumpToStartToolStripMenuItem";
+            this.jumpToStartToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.jumpToStartToolStripMenuItem.Text = "Jump to Start";
+            this.jumpToStartToolStripMenuItem.Click += new System.EventHandler(this.jumpToStartToolStripMenuItem_Click);
             // 
             // upOneLevelToolStripMenuItem
             // 
@@ -813,6 +833,10 @@ namespace BrimageViewer
             this.saveFileDialog.Filter = "JPEG (*.jpg;*.jpeg;*.jpe;*.jfif)|*.jpg;*.jpeg;*.jpe;*.jfif|Bitmap (*.bmp;*.dib)|*" +
     ".bmp;*.dib|GIF (*.gif)|*.gif|TIFF (*.tif;*.tiff)|*.tif;*.tiff|PNG (*.png)|*.png";
             this.saveFileDialog.Title = "Save Image";
+            // 
+            // pageSetupDialog
+            // 
+            this.pageSetupDialog.PageSettings = new System.Drawing.Printing.PageSettings();
             // 
             // label1
             // 

@@ -1017,6 +1017,7 @@ namespace BrimageViewer
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PrintDocument doc = new PrintDocument();
+            doc.DefaultPageSettings = pageSetupDialog.PageSettings;
             doc.PrintPage += new PrintPageEventHandler(Doc_PrintPage);
             //Open the print dialog
             PrintDialog printDialog = new PrintDialog();
@@ -1031,6 +1032,7 @@ namespace BrimageViewer
         private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PrintDocument doc = new PrintDocument();
+            doc.DefaultPageSettings = pageSetupDialog.PageSettings;
             doc.PrintPage += new PrintPageEventHandler(Doc_PrintPage);
             //Open the print dialog
             PrintPreviewDialog printDialog = new PrintPreviewDialog();

@@ -95,6 +95,29 @@ namespace BrimageViewer.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Runs a handler that shows a modal dialog of type T, and hands the dialog to answer once
+        /// it is up, as a user at the screen would answer it.
+        /// </summary>
+        protected void Answer<T>(string handler, Action<T> answer) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form is T && form.Visible)
+                        {
+                            timer.Stop();
+                            answer((T)form);
+                            return;
+                        }
+                };
+                timer.Start();
+                Click(handler);
+            }
+        }
+
         protected string Text(string label)
         {
             return Get<Control>(label).Text;

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BrimageViewer.Tests
+{
+    /// <summary>Needs a printer: the README's printer stand-in.</summary>
+    public class PrintTests : Viewer
+    {
+        /// <summary>
+        /// Prints the document that Print Preview makes, with the page chosen in Print Setup,
+        /// and returns where the red picture lands on the page, in hundredths of an inch.
+        /// </summary>
+        Rectangle PrintedPicture()
+        {
+            PrintDocument doc = null;
+            Answer<PrintPreviewDialog>("printPreviewToolStripMenuItem_Click", dialog =>
+            {
+                doc = dialog.Document;
+                dialog.Close();
+            });
+            Assert.Same(Get<PageSetupDialog>("pageSetupDialog").PageSettings, doc.DefaultPageSettings);
+
+            PreviewPrintController preview = new PreviewPrintController();
+            doc.PrintController = preview;
+            doc.Print();
+            Bitmap page = (Bitmap)preview.GetPreviewPageInfo()[0].Image;
+            float scale = page.Width / (float)doc.DefaultPageSettings.PaperSize.Width;
+            List<Point> red = new List<Point>();
+            for (int y = 0; y < page.Height; y++)
+                for (int x = 0; x < page.Width; x++)
+                    if (page.GetPixel(x, y).R > 200 && page.GetPixel(x, y).G < 50)
+                        red.Add(new Point(x, y));
+            int left = red.Min(p => p.X), top = red.Min(p => p.Y);
+            return Rectangle.Round(new RectangleF(left / scale, top / scale,
+                (red.Max(p => p.X) + 1 - left) / scale, (red.Max(p => p.Y) + 1 - top) / scale));
+        }
+
+        [Fact]
+        public void PrintingFitsThePictureInTheMarginsOrPrintsItAtItsOwnSize()
+        {
+            Open(Picture("wide.png", 2000, 1000, ImageFormat.Png, Color.Red));
+            PageSettings page = Get<PageSetupDialog>("pageSetupDialog").PageSettings;
+            page.PaperSize = new PaperSize("Test", 850, 1100);
+            page.Margins = new Margins(100, 100, 100, 100);
+
+            Assert.Equal(new Rectangle(100, 100, 650, 325), PrintedPicture());
+
+            Get<ToolStripMenuItem>("autoScalePrintingToolStripMenuItem").Checked = false;
+            Assert.Equal(new Rectangle(100, 100, 750, 1000), PrintedPicture());
+        }
+    }
+}
