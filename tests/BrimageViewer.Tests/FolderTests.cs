@@ -55,6 +55,24 @@ namespace BrimageViewer.Tests
             Assert.Contains(" 300x200 ", Text("lblSizeInfo"));
         }
 
+        [Fact]
+        public void RemoveSelectedElementAndRemoveAll()
+        {
+            string one = Picture("Trip/one.png", 30, 20, ImageFormat.Png);
+            Picture("Trip/two.png", 30, 20, ImageFormat.Png);
+            Picture("Home/home.png", 30, 20, ImageFormat.Png);
+            Open(one);
+            AddFolder(Path.Combine(Dir, "Home"), false);
+
+            Current = Tree.Nodes[0].Nodes.Find(one, false)[0];
+            Menu("removeSelectedElementToolStripMenuItem");
+            Assert.Equal(new[] { "two.png" }, Texts(Tree.Nodes[0].Nodes));
+            Assert.Equal(2, Tree.Nodes.Count);
+
+            Menu("removeAllToolStripMenuItem");
+            Assert.Empty(Tree.Nodes);
+        }
+
         static string[] Texts(TreeNodeCollection nodes)
         {
             string[] texts = new string[nodes.Count];

@@ -18,7 +18,7 @@ namespace BrimageViewer.Tests
         Rectangle PrintedPicture()
         {
             PrintDocument doc = null;
-            Answer<PrintPreviewDialog>("printPreviewToolStripMenuItem_Click", dialog =>
+            Answer<PrintPreviewDialog>(() => Menu("printPreviewToolStripMenuItem"), dialog =>
             {
                 doc = dialog.Document;
                 dialog.Close();
@@ -44,13 +44,15 @@ namespace BrimageViewer.Tests
         public void PrintingFitsThePictureInTheMarginsOrPrintsItAtItsOwnSize()
         {
             Open(Picture("wide.png", 2000, 1000, ImageFormat.Png, Color.Red));
+            Answer<Form>(() => Menu("printSetupToolStripMenuItem"),
+                dialog => ((Button)dialog.Controls.Find("button_ok", true)[0]).PerformClick());
             PageSettings page = Get<PageSetupDialog>("pageSetupDialog").PageSettings;
             page.PaperSize = new PaperSize("Test", 850, 1100);
             page.Margins = new Margins(100, 100, 100, 100);
 
             Assert.Equal(new Rectangle(100, 100, 650, 325), PrintedPicture());
 
-            Get<ToolStripMenuItem>("autoScalePrintingToolStripMenuItem").Checked = false;
+            Menu("autoScalePrintingToolStripMenuItem");
             Assert.Equal(new Rectangle(100, 100, 750, 1000), PrintedPicture());
         }
     }

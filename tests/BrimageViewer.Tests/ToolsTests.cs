@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -54,6 +55,26 @@ namespace BrimageViewer.Tests
             Assert.Equal("BL", RedCorner());
             Click("flipVerticallyToolStripMenuItem_Click");
             Assert.Equal("TL", RedCorner());
+        }
+
+        [Fact]
+        public void SaveImageAsWritesTheTurnedPictureToTheChosenFile()
+        {
+            OpenCorneredJpeg();
+            Click("jPEGRotateCWToolStripMenuItem_Click");
+
+            Answer<Form>(() => Menu("saveImageAsToolStripMenuItem"), dialog =>
+            {
+                foreach (Control control in dialog.Controls)
+                    if (control is ComboBox && control.Text == "corner.jpg")
+                        control.Text = "saved.jpg";
+                foreach (Control control in dialog.Controls)
+                    if (control is Button && control.Text == "Save")
+                        ((Button)control).PerformClick();
+            });
+
+            using (Image saved = Image.FromFile(Path.Combine(Dir, "saved.jpg")))
+                Assert.Equal(new Size(40, 60), saved.Size);
         }
     }
 }

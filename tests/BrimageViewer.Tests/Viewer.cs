@@ -95,26 +95,40 @@ namespace BrimageViewer.Tests
             Application.DoEvents();
         }
 
-        /// <summary>
-        /// Runs a handler that shows a modal dialog of type T, and hands the dialog to answer once
-        /// it is up, as a user at the screen would answer it.
-        /// </summary>
-        protected void Answer<T>(string handler, Action<T> answer) where T : Form
+        /// <summary>Clicks a menu item, as a user does.</summary>
+        protected void Menu(string item)
         {
-            using (Timer timer = new Timer { Interval = 200 })
+            Get<ToolStripMenuItem>(item).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs open, which shows a modal dialog of type T, and hands the dialog to answer once it
+        /// is up, as a user at the screen would answer it.
+        /// </summary>
+        protected void Answer<T>(Action open, Action<T> answer) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 500 })
             {
+                Form seen = null;
                 timer.Tick += (sender, e) =>
                 {
                     foreach (Form form in Application.OpenForms)
-                        if (form is T && form.Visible)
+                        if (form is T && form != Form && form.Visible)
                         {
-                            timer.Stop();
-                            answer((T)form);
+                            // Answered a tick after it came up: Mono's file dialog can deadlock
+                            // when closed while it still reads the folder.
+                            if (form == seen)
+                            {
+                                timer.Stop();
+                                answer((T)form);
+                            }
+                            seen = form;
                             return;
                         }
                 };
                 timer.Start();
-                Click(handler);
+                open();
             }
         }
 
