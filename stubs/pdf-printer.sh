@@ -4,6 +4,5 @@
 # Needs the packages cups and printer-driver-cups-pdf; run as root.
 set -e
 pgrep -x cupsd >/dev/null || cupsd
-for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
 lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
