@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -54,6 +58,22 @@ namespace BrimageViewer.Tests
 
             Menu("autoScalePrintingToolStripMenuItem");
             Assert.Equal(new Rectangle(100, 100, 750, 1000), PrintedPicture());
+        }
+
+        [Fact]
+        public void PrintSendsThePageToThePrinter()
+        {
+            Open(Picture("wide.png", 200, 100, ImageFormat.Png, Color.Red));
+            string printed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(printed);
+            int before = Directory.GetFiles(printed).Length;
+
+            Answer<Form>(() => Menu("printToolStripMenuItem"), dialog => dialog.AcceptButton.PerformClick());
+
+            Stopwatch waited = Stopwatch.StartNew();
+            while (Directory.GetFiles(printed).Length == before && waited.ElapsedMilliseconds < 20000)
+                Thread.Sleep(100);
+            Assert.Equal(before + 1, Directory.GetFiles(printed).Length);
         }
     }
 }
