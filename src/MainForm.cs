@@ -313,7 +313,6 @@ namespace BrimageViewer
                 else
                 {
                     lblSizeInfo.Text += " frames: " + frame;
-                    Animated = true;
 
                     Dimension = new FrameDimension(FrameDimension.Time.Guid);
                     FrameCount = RawLoadedImage.GetFrameCount(Dimension);
@@ -339,6 +338,7 @@ namespace BrimageViewer
                         if (FrameTimeList[i] == 0) FrameTimeList[i] = 100;
                     }
                     RawLoadedImage.SelectActiveFrame(Dimension, 0);
+                    Animated = true;
                 }
 
 
