@@ -889,12 +889,16 @@ namespace BrimageViewer
 
                 Thread.BeginCriticalRegion();
                 // Wraps an index that the wheel or frame buttons pushed out of range. From below 0
-                // it goes to the last frame, and from FrameCount or above it goes to the first.
-                if (CurrentFrame < 0)
-                    CurrentFrame = FrameCount - 1;
-                if (CurrentFrame >= FrameCount)
-                    CurrentFrame = 0;
-                int frameTime = FrameTimeList[CurrentFrame];
+                // it goes to the last frame, and from the frame count or above it goes to the first.
+                // The delays and the index are read once, as loading another image or the wheel
+                // may change them meanwhile.
+                int[] frameTimes = FrameTimeList;
+                int frame = CurrentFrame;
+                if (frame < 0)
+                    CurrentFrame = frame = frameTimes.Length - 1;
+                if (frame >= frameTimes.Length)
+                    CurrentFrame = frame = 0;
+                int frameTime = frameTimes[frame];
                 Thread.EndCriticalRegion();
 
                 if (AnimationMultiplier < 0)
@@ -945,19 +949,20 @@ namespace BrimageViewer
                 {
                     Thread.BeginCriticalRegion();
                     // The same wrap as in AnimationTick. The index can change between ticks, so it
-                    // is rechecked before SelectActiveFrame.
-                    if (CurrentFrame < 0)
-                        CurrentFrame = FrameCount - 1;
-                    if (CurrentFrame >= FrameCount)
-                        CurrentFrame = 0;
+                    // is rechecked, and read once, before SelectActiveFrame.
+                    int frame = CurrentFrame;
+                    if (frame < 0)
+                        CurrentFrame = frame = FrameCount - 1;
+                    if (frame >= FrameCount)
+                        CurrentFrame = frame = 0;
                     if (AnimationMultiplier < 0)
                     {
-                        RawLoadedImage.SelectActiveFrame(Dimension, CurrentFrame);
+                        RawLoadedImage.SelectActiveFrame(Dimension, frame);
                         e.Graphics.DrawImage(RawLoadedImage, picMain.DisplayRectangle);
                     }
                     else
                     {
-                        RawLoadedImage.SelectActiveFrame(Dimension, CurrentFrame);
+                        RawLoadedImage.SelectActiveFrame(Dimension, frame);
                         e.Graphics.DrawImage(RawLoadedImage, picMain.DisplayRectangle);
                     }
                     Thread.EndCriticalRegion();
