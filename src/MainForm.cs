@@ -268,7 +268,8 @@ namespace BrimageViewer
                 // nodes in order, least recently shown first.
                 if (treeView1.SelectedNode.Tag == null)
                 {
-                    RawLoadedImage = Image.FromFile(value.Name);
+                    // Read through memory, so the file stays free to be saved over.
+                    RawLoadedImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(value.Name)));
                     treeView1.SelectedNode.Tag = RawLoadedImage;
 
                     if (!FileRemovealList.Contains(treeView1.SelectedNode))
