@@ -1089,6 +1089,7 @@ namespace BrimageViewer
             }
             else if (File.Exists(Current.Name))
             {
+                Current.Tag = null; // Drop the cached image, so the file is read again
                 Current = Current; // Force Reload
             }
             else if (Directory.Exists(Current.Name))

@@ -91,8 +91,10 @@ namespace BrimageViewer.Tests
 
             Current = Tree.Nodes[1].Nodes[0];
             Get<Label>("lblFileName").Text = "";
+            Picture("Trip/3.png", 40, 20, ImageFormat.Png);
             Click("reloadToolStripMenuItem_Click");
             Assert.Equal("3.png", Text("lblFileName"));
+            Assert.Contains(" 40x20 ", Text("lblSizeInfo"));
         }
     }
 }
