@@ -1057,7 +1057,8 @@ namespace BrimageViewer
 
         private void jumpToStartToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Current = treeView1.Nodes[0];
+            if (treeView1.Nodes.Count > 0)
+                Current = treeView1.Nodes[0];
         }
 
         private void backToStartToolStripMenuItem_Click(object sender, EventArgs e)

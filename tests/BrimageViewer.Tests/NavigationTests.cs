@@ -95,6 +95,9 @@ namespace BrimageViewer.Tests
             Click("reloadToolStripMenuItem_Click");
             Assert.Equal("3.png", Text("lblFileName"));
             Assert.Contains(" 40x20 ", Text("lblSizeInfo"));
+
+            Menu("removeAllToolStripMenuItem");
+            Menu("jumpToStartToolStripMenuItem");  // with no groups, nothing to jump to
         }
     }
 }
