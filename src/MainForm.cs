@@ -460,6 +460,7 @@ namespace BrimageViewer
 
         private void AdjustPictureSize()
         {
+            if (RawLoadedImage == null) return;
             Point center = new Point(picMain.Location.X + (picMain.Size.Width / 2), picMain.Location.Y + (picMain.Size.Height / 2));
             picMain.Size = new Size((int)(RawLoadedImage.Size.Width * Zoom), (int)(RawLoadedImage.Size.Height * Zoom));
             Point newLoc = new Point(center.X - (picMain.Size.Width / 2), center.Y - (picMain.Size.Height / 2));
@@ -633,6 +634,7 @@ namespace BrimageViewer
                     ZoomScale--;
 
                 lblZoom.Text = (Math.Round(Zoom * 100)) + "% Zoom";
+                if (RawLoadedImage == null) return;
                 Point center = new Point(picMain.Location.X + (picMain.Size.Width / 2), picMain.Location.Y + (picMain.Size.Height / 2));
                 picMain.Size = new Size((int)(RawLoadedImage.Size.Width * Zoom), (int)(RawLoadedImage.Size.Height * Zoom));
                 Point newLoc = new Point(center.X - (picMain.Size.Width / 2), center.Y - (picMain.Size.Height / 2));
@@ -780,6 +782,7 @@ namespace BrimageViewer
         /// </summary>
         private void zoomInToWindowToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (RawLoadedImage == null) return;
             ZoomScale = 0;
             for (int i = 0; i < 20; i++)
             {
@@ -798,6 +801,7 @@ namespace BrimageViewer
         /// </summary>
         private void zoomOutToWindowToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (RawLoadedImage == null) return;
             ZoomScale = 0;
             for (int i = 0; i < 20; i++)
             {
@@ -823,6 +827,7 @@ namespace BrimageViewer
         /// </summary>
         private void AutoZoom()
         {
+            if (RawLoadedImage == null) return;
             if (RawLoadedImage.Width > pnlMain.Width || RawLoadedImage.Height > pnlMain.Height)
             {
                 ZoomScale = 0;
@@ -1296,6 +1301,7 @@ namespace BrimageViewer
                 ZoomScale++;
 
             lblZoom.Text = (Math.Round(Zoom * 100)) + "% Zoom";
+            if (RawLoadedImage == null) return;
             Point center = new Point(picMain.Location.X + (picMain.Size.Width / 2), picMain.Location.Y + (picMain.Size.Height / 2));
             picMain.Size = new Size((int)(RawLoadedImage.Size.Width * Zoom), (int)(RawLoadedImage.Size.Height * Zoom));
             Point newLoc = new Point(center.X - (picMain.Size.Width / 2), center.Y - (picMain.Size.Height / 2));
@@ -1308,6 +1314,7 @@ namespace BrimageViewer
                 ZoomScale--;
 
             lblZoom.Text = (Math.Round(Zoom * 100)) + "% Zoom";
+            if (RawLoadedImage == null) return;
             Point center = new Point(picMain.Location.X + (picMain.Size.Width / 2), picMain.Location.Y + (picMain.Size.Height / 2));
             picMain.Size = new Size((int)(RawLoadedImage.Size.Width * Zoom), (int)(RawLoadedImage.Size.Height * Zoom));
             Point newLoc = new Point(center.X - (picMain.Size.Width / 2), center.Y - (picMain.Size.Height / 2));

@@ -20,6 +20,12 @@ namespace BrimageViewer.Tests
         [Fact]
         public void ZoomInAndOutStepThroughTheListsAndStopAtTheEnds()
         {
+            Open();
+            Click("btnZoomIn_Click");
+            Click("btnZoomAuto_Click");
+            Assert.Equal("125% Zoom", Text("lblZoom"));
+            Form.Close();
+
             Show(300, 200);
 
             Click("btnZoomIn_Click");
