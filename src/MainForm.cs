@@ -777,13 +777,13 @@ namespace BrimageViewer
 
         /// <summary>
         /// Picks the largest OutZoomList step at which the image still fits. If even 1.00
-        /// overflows, the result is -1, which is the 0.90 step. If every step fits, ZoomScale stays
-        /// 0.
+        /// overflows, the result is -1, which is the 0.90 step. If every step fits, it is 19, the
+        /// last step.
         /// </summary>
         private void zoomInToWindowToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (RawLoadedImage == null) return;
-            ZoomScale = 0;
+            ZoomScale = 19;
             for (int i = 0; i < 20; i++)
             {
                 if (RawLoadedImage.Width * OutZoomList[i] > pnlMain.Width || RawLoadedImage.Height * OutZoomList[i] > pnlMain.Height)
@@ -844,7 +844,7 @@ namespace BrimageViewer
             }
             else
             {
-                ZoomScale = 0;
+                ZoomScale = 19;
                 for (int i = 0; i < 20; i++)
                 {
                     if (RawLoadedImage.Width * OutZoomList[i] > pnlMain.Width || RawLoadedImage.Height * OutZoomList[i] > pnlMain.Height)
