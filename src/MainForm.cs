@@ -1158,8 +1158,8 @@ namespace BrimageViewer
             else
                 pnlMain.Location = new Point(0, 0);
 
-            // 200 is the width reserved for the file tree beside pnlMain.
-            pnlMain.Size = new Size(pnlFormContainer.Size.Width - 200, pnlFormContainer.Size.Height);
+            // pnlMain takes the width that the file tree, when shown, leaves.
+            pnlMain.Size = new Size(pnlFormContainer.Size.Width - pnlMain.Location.X, pnlFormContainer.Size.Height);
             FormBorderStyle = FormBorderStyle.Sizable;
             WindowState = FormWindowState.Normal;
             this.BackColor = Color.FromName("Control");
