@@ -278,6 +278,7 @@ namespace BrimageViewer
                     // that node decode the file again.
                     if (FileRemovealList.Count > 10)
                     {
+                        (FileRemovealList[0].Tag as Image)?.Dispose();
                         FileRemovealList[0].Tag = null;
                         FileRemovealList.RemoveAt(0);
                     }
