@@ -18,7 +18,7 @@ namespace BrimageViewer
         Thread AnimationClock;
         FrameDimension Dimension;
         Image RawLoadedImage;
-        bool Closing = false;
+        bool IsClosing = false;
         int CurrentFrame = 0;
         int FrameCount = 0;
         /// <summary>
@@ -879,7 +879,7 @@ namespace BrimageViewer
 
         /// <summary>
         /// Runs on its own thread for the life of the form. It sleeps in 10ms slices so a set
-        /// Closing flag is noticed within about 10ms, even during a long frame delay.
+        /// IsClosing flag is noticed within about 10ms, even during a long frame delay.
         /// </summary>
         private void AnimationTick()
         {
@@ -888,7 +888,7 @@ namespace BrimageViewer
                 while (!Animated)
                 {
                     Thread.Sleep(10);
-                    if (this.Closing)
+                    if (this.IsClosing)
                         return;
                 }
 
@@ -916,7 +916,7 @@ namespace BrimageViewer
                     {
                         Thread.Sleep(10);
                         elapsed += 10;
-                        if (this.Closing)
+                        if (this.IsClosing)
                             return;
                     }
                     CurrentFrame--;
@@ -928,7 +928,7 @@ namespace BrimageViewer
                     {
                         Thread.Sleep(10);
                         elapsed += 10;
-                        if (this.Closing)
+                        if (this.IsClosing)
                             return;
                     }
                     CurrentFrame++;
@@ -982,8 +982,8 @@ namespace BrimageViewer
             try
             {
                 // The 15ms wait is longer than the clock thread's 10ms poll, giving it a chance to
-                // see Closing and return on its own.
-                Closing = true;
+                // see IsClosing and return on its own.
+                IsClosing = true;
                 Thread.Sleep(15);
                 AnimationClock.Interrupt();
                 AnimationClock.Abort();
