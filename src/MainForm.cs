@@ -454,9 +454,7 @@ namespace BrimageViewer
                 size = "GB";
 
             }
-            string result = dSize + size;
-
-            return result;
+            return dSize + size;
         }
 
         private void AdjustPictureSize()
@@ -1111,7 +1109,7 @@ namespace BrimageViewer
         private void ChangeToFullScreen()
         {
             pnlFormContainer.Location = new Point(0, 25);
-            pnlFormContainer.Size = new Size(ClientSize.Width, ClientSize.Height - (50));
+            pnlFormContainer.Size = new Size(ClientSize.Width, ClientSize.Height - 50);
             toolBarToolStripMenuItem.Enabled = false;
             statusToolStripMenuItem.Enabled = false;
             fileListToolStripMenuItem.Enabled = false;
@@ -1141,12 +1139,12 @@ namespace BrimageViewer
             {
                 // 69 is the menu plus the toolbar. 94 adds the 25-pixel status row.
                 pnlFormContainer.Location = new Point(0, 69);
-                pnlFormContainer.Size = new Size(ClientSize.Width, ClientSize.Height - (94));
+                pnlFormContainer.Size = new Size(ClientSize.Width, ClientSize.Height - 94);
             }
             else
             {
                 pnlFormContainer.Location = new Point(0, 25);
-                pnlFormContainer.Size = new Size(ClientSize.Width, ClientSize.Height - (50));
+                pnlFormContainer.Size = new Size(ClientSize.Width, ClientSize.Height - 50);
             }
             if (statusToolStripMenuItem.Checked)
             {

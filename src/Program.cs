@@ -8,7 +8,7 @@ namespace BrimageViewer
         /// <summary>
         /// Windows Forms and its common dialogs require a single-threaded apartment.
         /// </summary>
-        [STAThreadAttribute]
+        [STAThread]
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
