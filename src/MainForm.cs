@@ -782,8 +782,8 @@ namespace BrimageViewer
         private void zoomInToWindowToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (RawLoadedImage == null) return;
-            ZoomScale = 19;
-            for (int i = 0; i < 20; i++)
+            ZoomScale = OutZoomList.Length - 1;
+            for (int i = 0; i < OutZoomList.Length; i++)
             {
                 if (RawLoadedImage.Width * OutZoomList[i] > pnlMain.Width || RawLoadedImage.Height * OutZoomList[i] > pnlMain.Height)
                 {
@@ -802,7 +802,7 @@ namespace BrimageViewer
         {
             if (RawLoadedImage == null) return;
             ZoomScale = 0;
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < InZoomList.Length; i++)
             {
                 if (RawLoadedImage.Width * InZoomList[i] < pnlMain.Width && RawLoadedImage.Height * InZoomList[i] < pnlMain.Height)
                 {
@@ -830,7 +830,7 @@ namespace BrimageViewer
             if (RawLoadedImage.Width > pnlMain.Width || RawLoadedImage.Height > pnlMain.Height)
             {
                 ZoomScale = 0;
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < InZoomList.Length; i++)
                 {
                     if (RawLoadedImage.Width * InZoomList[i] < pnlMain.Width && RawLoadedImage.Height * InZoomList[i] < pnlMain.Height)
                     {
@@ -843,8 +843,8 @@ namespace BrimageViewer
             }
             else
             {
-                ZoomScale = 19;
-                for (int i = 0; i < 20; i++)
+                ZoomScale = OutZoomList.Length - 1;
+                for (int i = 0; i < OutZoomList.Length; i++)
                 {
                     if (RawLoadedImage.Width * OutZoomList[i] > pnlMain.Width || RawLoadedImage.Height * OutZoomList[i] > pnlMain.Height)
                     {
